@@ -481,8 +481,10 @@ namespace MaskData
             // Selection calls created without names be released, so the Word process can exit.
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(_wordDocument);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(_wordApp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(_wordDocument))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(_wordDocument);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(_wordApp))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(_wordApp);
 
             #endregion
 
