@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace MaskData.Tests
+{
+    public class WordTests
+    {
+        const string Finished = "Mask Data has finished. Please review your file for any hashed fields.";
+        const string NothingDone = "Mask Data either didn't find anything to mask or you didn't select an option on the main screen.";
+
+        static List<string> Mask(string path)
+        {
+            return MessageBoxes.During(() => new Word().WordOpenDocuments(path));
+        }
+
+        [Fact]
+        public void MasksTheSSNsOfADocument()
+        {
+            Settings.Store("WordEnableHash", "SSNHash");
+            string path = Settings.TempFile(".docx", "SSN 123-45-6789 or 987654321, card 1234 5678 9012 3456, account 0123456789.");
+
+            Assert.Equal(new[] { Finished }, Mask(path));
+
+            Match masked = Regex.Match(File.ReadAllText(path), @"^SSN (\S+) or (\S+), card 1234 5678 9012 3456, account 0123456789\.$");
+            Assert.True(masked.Success, File.ReadAllText(path));
+            Settings.AssertMask(masked.Groups[1].Value);
+            Settings.AssertMask(masked.Groups[2].Value);
+        }
+
+        [Fact]
+        public void NoKindChosenMasksAllFive()
+        {
+            Settings.Store("WordEnableHash");
+            string path = Settings.TempFile(".docx", "a 123-45-6789 b 987654321 c 1234 5678 9012 3456 d 0123456789 e 12345-67890 f");
+
+            Assert.Equal(new[] { Finished }, Mask(path));
+
+            Match masked = Regex.Match(File.ReadAllText(path), @"^a (\S+) b (\S+) c (\S+) d (\S+) e (\S+) f$");
+            Assert.True(masked.Success, File.ReadAllText(path));
+            foreach (Group hash in masked.Groups.Cast<Group>().Skip(1))
+                Settings.AssertMask(hash.Value);
+        }
+
+        [Fact]
+        public void WordHashingOffLeavesTheFile()
+        {
+            Settings.Store("SSNHash", "CCHash");
+            string text = "SSN 123-45-6789, card 1234 5678 9012 3456";
+            string path = Settings.TempFile(".docx", text);
+
+            Assert.Equal(new[] { NothingDone }, Mask(path));
+            Assert.Equal(text, File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void AFileThatWontOpenIsShown()
+        {
+            Settings.Store("WordEnableHash");
+
+            string shown = Mask(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".docx")).Single();
+            Assert.StartsWith("Exception: System.IO.FileNotFoundException", shown);
+        }
+
+        [Fact]
+        public void TheMaskIsTheSaltedHashWithItsSalt()
+        {
+            byte[] salt = { 1, 2, 3, 4, 5 };
+            byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("123-45-6789").Concat(salt).ToArray());
+
+            Assert.Equal(Convert.ToBase64String(hash.Concat(salt).ToArray()), SHA2Hash.ComputeHash("123-45-6789", "sha256", salt));
+        }
+    }
+}
