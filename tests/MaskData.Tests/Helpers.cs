@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -75,6 +76,19 @@ namespace MaskData.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
             File.WriteAllText(path, text);
             return path;
+        }
+
+        /// <summary>
+        /// One number of each of the five shapes, between words.
+        /// </summary>
+        public const string AllFive = "a 123-45-6789 b 987654321 c 1234 5678 9012 3456 d 0123456789 e 12345-67890 f";
+
+        public static void AssertAllFiveMasked(string path)
+        {
+            Match masked = Regex.Match(File.ReadAllText(path), @"^a (\S+) b (\S+) c (\S+) d (\S+) e (\S+) f$");
+            Assert.True(masked.Success, File.ReadAllText(path));
+            foreach (Group hash in masked.Groups.Cast<Group>().Skip(1))
+                AssertMask(hash.Value);
         }
 
         /// <summary>

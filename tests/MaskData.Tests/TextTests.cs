@@ -32,14 +32,10 @@ namespace MaskData.Tests
         public void NoKindChosenMasksAllFive()
         {
             Settings.Store("TextEnableHash");
-            string path = Settings.TempFile(".txt", "a 123-45-6789 b 987654321 c 1234 5678 9012 3456 d 0123456789 e 12345-67890 f");
+            string path = Settings.TempFile(".txt", Settings.AllFive);
 
             Mask(path);
-
-            Match masked = Regex.Match(File.ReadAllText(path), @"^a (\S+) b (\S+) c (\S+) d (\S+) e (\S+) f$");
-            Assert.True(masked.Success, File.ReadAllText(path));
-            foreach (Group hash in masked.Groups.Cast<Group>().Skip(1))
-                Settings.AssertMask(hash.Value);
+            Settings.AssertAllFiveMasked(path);
         }
 
         [Fact]
