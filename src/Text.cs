@@ -15,11 +15,11 @@ namespace MaskData
     class Text
     {
         // The five shapes of WordScan as .NET Regex, where \b stands for Word's < and >.
-        static string ssn = @"\b[0-9]{3}-[0-9]{2}-[0-9]{4}\b";
-        static string ssn2 = @"\b[0-9]{9}\b";
-        static string cc = @"\b[0-9]{4}[ ]{1}[0-9]{4}[ ]{1}[0-9]{4}[ ]{1}[0-9]{4}\b";
-        static string wellsAccount = @"\b[0-9]{10}\b";
-        static string BankOfAmerica = @"\b[0-9]{5}-[0-9]{5}\b";
+        const string ssn = @"\b[0-9]{3}-[0-9]{2}-[0-9]{4}\b";
+        const string ssn2 = @"\b[0-9]{9}\b";
+        const string cc = @"\b[0-9]{4}[ ]{1}[0-9]{4}[ ]{1}[0-9]{4}[ ]{1}[0-9]{4}\b";
+        const string wellsAccount = @"\b[0-9]{10}\b";
+        const string BankOfAmerica = @"\b[0-9]{5}-[0-9]{5}\b";
 
         /// <summary>
         /// Kept as a field, as in Word. It is set once a masking pass finishes without throwing,
