@@ -82,10 +82,14 @@ namespace MaskData.Tests
         /// One number of each of the five shapes, between words.
         /// </summary>
         public const string AllFive = "a 123-45-6789 b 987654321 c 1234 5678 9012 3456 d 0123456789 e 12345-67890 f";
+        public const string AllFiveMasked = @"^a (\S+) b (\S+) c (\S+) d (\S+) e (\S+) f$";
 
-        public static void AssertAllFiveMasked(string path)
+        /// <summary>
+        /// The file matches the pattern, and each group of the pattern holds a mask.
+        /// </summary>
+        public static void AssertMasked(string path, string pattern)
         {
-            Match masked = Regex.Match(File.ReadAllText(path), @"^a (\S+) b (\S+) c (\S+) d (\S+) e (\S+) f$");
+            Match masked = Regex.Match(File.ReadAllText(path), pattern);
             Assert.True(masked.Success, File.ReadAllText(path));
             foreach (Group hash in masked.Groups.Cast<Group>().Skip(1))
                 AssertMask(hash.Value);

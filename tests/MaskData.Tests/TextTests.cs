@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MaskData.Tests
@@ -22,10 +20,7 @@ namespace MaskData.Tests
 
             Assert.Equal(new[] { "Mask Data has finished. Please review your file for any hashed fields." }, Mask(path));
 
-            Match masked = Regex.Match(File.ReadAllText(path), @"^card (\S+)\naccount (\S+), SSN 123-45-6789\n$");
-            Assert.True(masked.Success, File.ReadAllText(path));
-            Settings.AssertMask(masked.Groups[1].Value);
-            Settings.AssertMask(masked.Groups[2].Value);
+            Settings.AssertMasked(path, @"^card (\S+)\naccount (\S+), SSN 123-45-6789\n$");
         }
 
         [Fact]
@@ -35,7 +30,7 @@ namespace MaskData.Tests
             string path = Settings.TempFile(".txt", Settings.AllFive);
 
             Mask(path);
-            Settings.AssertAllFiveMasked(path);
+            Settings.AssertMasked(path, Settings.AllFiveMasked);
         }
 
         [Fact]

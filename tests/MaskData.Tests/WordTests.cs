@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace MaskData.Tests
@@ -27,10 +26,7 @@ namespace MaskData.Tests
 
             Assert.Equal(new[] { Finished }, Mask(path));
 
-            Match masked = Regex.Match(File.ReadAllText(path), @"^SSN (\S+) or (\S+), card 1234 5678 9012 3456, account 0123456789\.$");
-            Assert.True(masked.Success, File.ReadAllText(path));
-            Settings.AssertMask(masked.Groups[1].Value);
-            Settings.AssertMask(masked.Groups[2].Value);
+            Settings.AssertMasked(path, @"^SSN (\S+) or (\S+), card 1234 5678 9012 3456, account 0123456789\.$");
         }
 
         [Fact]
@@ -40,7 +36,7 @@ namespace MaskData.Tests
             string path = Settings.TempFile(".docx", Settings.AllFive);
 
             Assert.Equal(new[] { Finished }, Mask(path));
-            Settings.AssertAllFiveMasked(path);
+            Settings.AssertMasked(path, Settings.AllFiveMasked);
         }
 
         [Fact]
