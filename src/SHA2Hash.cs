@@ -12,19 +12,16 @@ namespace MaskData
     {
         public static string CalculateMD5Hash(string strInput)
         {
-            // step 1, calculate MD5 hash from input
-            MD5 md5 = System.Security.Cryptography.MD5.Create();
-            // ASCII encoding turns each non-ASCII character into '?', so inputs that differ only
-            // in those characters give the same MD5.
-            byte[] inputBytes = System.Text.Encoding.ASCII.GetBytes(strInput);
-            byte[] hash = md5.ComputeHash(inputBytes);
+            // step 1, calculate a salted SHA-256 hash from input, the salt after it as ComputeHash
+            // lays it out
+            byte[] hash = Convert.FromBase64String(ComputeHash(strInput, "SHA256", null));
 
             // step 2, convert byte array to hex string
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             for (int i = 0; i < hash.Length; i++)
             {
-                // "x2" writes each byte as two lowercase hex digits, so a 16-byte MD5 becomes 32
-                // characters.
+                // "x2" writes each byte as two lowercase hex digits, so the 36 to 39 bytes become
+                // 72 to 78 characters.
                 sb.Append(hash[i].ToString("x2"));
             }
             return sb.ToString();

@@ -66,6 +66,8 @@ namespace MaskData.Tests
             byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("123-45-6789").Concat(salt).ToArray());
 
             Assert.Equal(Convert.ToBase64String(hash.Concat(salt).ToArray()), SHA2Hash.ComputeHash("123-45-6789", "sha256", salt));
+            // The hex helper is salted too, so one number never gives the same hash twice.
+            Assert.NotEqual(SHA2Hash.CalculateMD5Hash("123-45-6789"), SHA2Hash.CalculateMD5Hash("123-45-6789"));
         }
     }
 }
