@@ -77,6 +77,7 @@ namespace MaskData
 
                 // Fill the salt with cryptographically strong byte values.
                 rng.GetNonZeroBytes(saltBytes);
+                rng.Dispose();
             }
 
             // Convert plain text into a byte array.
@@ -137,6 +138,7 @@ namespace MaskData
 
             // Compute hash value of our plain text with appended salt.
             byte[] hashBytes = hash.ComputeHash(plainTextWithSaltBytes);
+            hash.Dispose();
 
             // Create array which will hold hash and original salt bytes.
             byte[] hashWithSaltBytes = new byte[hashBytes.Length +
