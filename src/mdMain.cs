@@ -32,7 +32,7 @@ namespace MaskData
         {
             // Creating the key first means a missing setting gets the GetValue default rather than
             // null.
-            Registry.CurrentUser.CreateSubKey("Software\\Mask Data");
+            Registry.CurrentUser.CreateSubKey("Software\\Mask Data").Close();
             Registry.SetValue("HKEY_CURRENT_USER\\Software\\Mask Data\\", "Version", Version); 
             // The box is hidden, but checkAppSettings still restores its stored state. Text
             // handling can therefore be the active type with no visible box.
