@@ -11,8 +11,7 @@ namespace MaskData
     class Excel
     {
         /// <summary>
-        /// Kept as a field, as in Word. It is set once the masking pass finishes without throwing,
-        /// whether or not any cell matched.
+        /// Kept as a field, as in Word. It is set once the masking pass changes a cell.
         /// </summary>
         private bool showSuccess;
 
@@ -59,11 +58,12 @@ namespace MaskData
                             string value = Convert.ToString(cell.Value2);
                             string masked = Text.Mask(value, shapes);
                             if (masked != value)
+                            {
                                 cell.Value2 = masked;
+                                showSuccess = true;
+                            }
                         }
                     }
-
-                    showSuccess = true;
                 }
             }
             catch (Exception ex)

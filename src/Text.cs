@@ -22,8 +22,7 @@ namespace MaskData
         const string BankOfAmerica = @"\b[0-9]{5}-[0-9]{5}\b";
 
         /// <summary>
-        /// Kept as a field, as in Word. It is set once a masking pass finishes without throwing,
-        /// whether or not any text matched.
+        /// Kept as a field, as in Word. It is set once a masking pass finds text to mask.
         /// </summary>
         private bool showSuccess;
 
@@ -34,8 +33,10 @@ namespace MaskData
                 Regex shapes = ChosenShapes("TextEnableHash");
                 if (shapes != null)
                 {
-                    File.WriteAllText(textPath, Mask(File.ReadAllText(textPath), shapes));
-                    showSuccess = true;
+                    string text = File.ReadAllText(textPath);
+                    File.WriteAllText(textPath, Mask(text, shapes));
+                    if (shapes.IsMatch(text))
+                        showSuccess = true;
                 }
             }
             catch (Exception ex)

@@ -22,7 +22,7 @@ namespace MaskData
 
         /// <summary>
         /// Kept as a field, so it carries over if the same instance scans again. It is set once a
-        /// replace pass finishes without throwing, whether or not any text matched.
+        /// replace pass finds text to replace.
         /// </summary>
         private bool showSuccess;
 
@@ -120,9 +120,9 @@ namespace MaskData
 
                     // The eleventh argument is Replace. Setting it to wdReplaceAll replaces every
                     // match in one call, and all other arguments keep Word's defaults.
-                    _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                    if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                        showSuccess = true;
 
-                    showSuccess = true;
 
                     try
                     {
@@ -142,7 +142,8 @@ namespace MaskData
                         _wordApp.Selection.Find.Replacement.Text = hashed2;
 
 
-                        _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace2, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                        if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace2, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                            showSuccess = true;
 
 
                     }
@@ -176,9 +177,9 @@ namespace MaskData
                         _wordApp.Selection.Find.Replacement.Text = hashed3;
 
 
-                        _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace3, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                        if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace3, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                            showSuccess = true;
 
-                        showSuccess = true;
 
                     }
                     catch (Exception ex)
@@ -210,9 +211,9 @@ namespace MaskData
                         _wordApp.Selection.Find.Replacement.Text = hashed4;
 
 
-                        _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace4, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                        if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace4, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                            showSuccess = true;
 
-                        showSuccess = true;
                     }
                     catch (Exception ex)
                     {
@@ -243,9 +244,9 @@ namespace MaskData
                         _wordApp.Selection.Find.Replacement.Text = hashed5;
 
 
-                        _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace5, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                        if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace5, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                            showSuccess = true;
 
-                        showSuccess = true;
                     }
                     catch (Exception ex)
                     {
@@ -291,9 +292,9 @@ namespace MaskData
                     _wordApp.Selection.Find.Replacement.Text = hashed;
 
 
-                    _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                    if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                        showSuccess = true;
 
-                    showSuccess = true;
 
                     // Its own try, so a failure in the bare nine-digit pass is logged without
                     // undoing the hyphenated pass that already ran.
@@ -315,9 +316,9 @@ namespace MaskData
                         _wordApp.Selection.Find.Replacement.Text = hashed2;
 
 
-                        _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace2, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                        if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace2, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                            showSuccess = true;
 
-                        showSuccess = true;
                     }
                     catch (Exception ex)
                     {
@@ -361,10 +362,10 @@ namespace MaskData
                     _wordApp.Selection.Find.Replacement.Text = hashed;
 
 
-                    _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                    if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                        showSuccess = true;
 
 
-                    showSuccess = true;
 
                 }
                 catch (Exception ex)
@@ -399,10 +400,10 @@ namespace MaskData
                     _wordApp.Selection.Find.Replacement.Text = hashed;
 
 
-                    _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                    if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                        showSuccess = true;
 
 
-                    showSuccess = true;
 
                 }
                 catch (Exception ex)
@@ -436,10 +437,10 @@ namespace MaskData
                     _wordApp.Selection.Find.Replacement.Text = hashed;
 
 
-                    _wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj);
+                    if (_wordApp.Selection.Find.Execute(ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref replace, ref nullobj, ref nullobj, ref nullobj, ref nullobj))
+                        showSuccess = true;
 
 
-                    showSuccess = true;
 
                 }
                 catch (Exception ex)
