@@ -17,17 +17,19 @@ namespace MaskData
 
         /// <summary>
         /// Any failure while starting Excel or opening the file is shown to the user and not
-        /// logged. In that case the scan never runs and Excel is not quit here.
+        /// logged. In that case the scan never runs, so a started Excel is quit here.
         /// </summary>
         public void ExcelOpenSpreadsheets(string spreadsheetPath)
         {
+            Microsoft.Office.Interop.Excel.Application applicationClass = null;
+            Workbook _workbook = null;
             try
             {
-                Microsoft.Office.Interop.Excel.Application applicationClass = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                applicationClass = new Microsoft.Office.Interop.Excel.ApplicationClass();
 
                 // Excel stays visible, so the user can review the workbook once the run is done.
                 applicationClass.Visible = true;
-                Workbook _workbook = applicationClass.Workbooks.Open(spreadsheetPath);
+                _workbook = applicationClass.Workbooks.Open(spreadsheetPath);
 
                 // The scan also quits Excel and releases the COM objects.
                 ExcelScan(applicationClass, _workbook);
@@ -35,6 +37,8 @@ namespace MaskData
             catch (Exception e)
             {
                 System.Windows.Forms.MessageBox.Show("Exception: " + e);
+                if (applicationClass != null && _workbook == null)
+                    applicationClass.Quit();
             }
         }
 

@@ -28,18 +28,20 @@ namespace MaskData
 
         /// <summary>
         /// Any failure while starting Word or opening the file is shown to the user and not logged.
-        /// In that case the scan never runs and Word is not quit here.
+        /// In that case the scan never runs, so a started Word is quit here.
         /// </summary>
         public void WordOpenDocuments(object documentPath)
         {
+            Microsoft.Office.Interop.Word.Application applicationClass = null;
+            Microsoft.Office.Interop.Word.Document _document = null;
             try
             {
-                Microsoft.Office.Interop.Word.Application applicationClass = new Microsoft.Office.Interop.Word.ApplicationClass();
+                applicationClass = new Microsoft.Office.Interop.Word.ApplicationClass();
 
                 // Word stays visible, so the user watches the replacements happen and can review
                 // the document once the run is done.
                 applicationClass.Visible = true;
-                Microsoft.Office.Interop.Word.Document _document = (Microsoft.Office.Interop.Word.Document)applicationClass.Documents.Open(ref documentPath,
+                _document = (Microsoft.Office.Interop.Word.Document)applicationClass.Documents.Open(ref documentPath,
                                                                     ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj,
                                                                     ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj,
                                                                     ref nullobj, ref nullobj, ref nullobj, ref nullobj);
@@ -51,6 +53,8 @@ namespace MaskData
             catch (Exception e)
             {
                 System.Windows.Forms.MessageBox.Show("Exception: " + e);
+                if (applicationClass != null && _document == null)
+                    applicationClass.Quit(ref nullobj, ref nullobj, ref nullobj);
             }
 
 
