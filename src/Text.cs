@@ -113,6 +113,7 @@ namespace MaskData
             else
                 System.Windows.Forms.MessageBox.Show(topMost, "Mask Data either didn't find anything to mask or you didn't select an option on the main screen.", "Mask Data", MessageBoxButtons.OK);
             topMost.TopMost = false;
+            topMost.Dispose();
         }
     }
 }

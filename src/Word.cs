@@ -467,6 +467,7 @@ namespace MaskData
                 topMost.TopMost = true;
                 System.Windows.Forms.MessageBox.Show(topMost, "Mask Data has finished. Please review your file for any hashed fields.", "Mask Data", MessageBoxButtons.OK);
                 topMost.TopMost = false;
+                topMost.Dispose();
             }
             else
             {
@@ -474,6 +475,7 @@ namespace MaskData
                 topMost.TopMost = true;
                 System.Windows.Forms.MessageBox.Show(topMost, "Mask Data either didn't find anything to mask or you didn't select an option on the main screen.", "Mask Data", MessageBoxButtons.OK);
                 topMost.TopMost = false;
+                topMost.Dispose();
             }
 
             // Quitting with default arguments lets Word apply its usual handling of unsaved
