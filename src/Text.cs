@@ -34,8 +34,9 @@ namespace MaskData
                 if (shapes != null)
                 {
                     string text = File.ReadAllText(textPath);
-                    File.WriteAllText(textPath, Mask(text, shapes));
-                    if (shapes.IsMatch(text))
+                    string masked = Mask(text, shapes);
+                    File.WriteAllText(textPath, masked);
+                    if (masked != text)
                         showSuccess = true;
                 }
             }
