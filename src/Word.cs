@@ -41,7 +41,7 @@ namespace MaskData
                 // Word stays visible, so the user watches the replacements happen and can review
                 // the document once the run is done.
                 applicationClass.Visible = true;
-                _document = (Microsoft.Office.Interop.Word.Document)applicationClass.Documents.Open(ref documentPath,
+                _document = applicationClass.Documents.Open(ref documentPath,
                                                                     ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj,
                                                                     ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj, ref nullobj,
                                                                     ref nullobj, ref nullobj, ref nullobj, ref nullobj);
