@@ -10,7 +10,7 @@ namespace MaskData
     /// </summary>
     class SHA2Hash
     {
-        public static string CalculateMD5Hash(string strInput)
+        public static string CalculateSHA256Hash(string strInput)
         {
             // step 1, calculate a salted SHA-256 hash from input, the salt after it as ComputeHash
             // lays it out

@@ -67,7 +67,7 @@ namespace MaskData.Tests
 
             Assert.Equal(Convert.ToBase64String(hash.Concat(salt).ToArray()), SHA2Hash.ComputeHash("123-45-6789", "sha256", salt));
             // The hex helper is salted too, so one number never gives the same hash twice.
-            Assert.NotEqual(SHA2Hash.CalculateMD5Hash("123-45-6789"), SHA2Hash.CalculateMD5Hash("123-45-6789"));
+            Assert.NotEqual(SHA2Hash.CalculateSHA256Hash("123-45-6789"), SHA2Hash.CalculateSHA256Hash("123-45-6789"));
         }
     }
 }
