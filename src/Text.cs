@@ -35,9 +35,11 @@ namespace MaskData
                 {
                     string text = File.ReadAllText(textPath);
                     string masked = Mask(text, shapes);
-                    File.WriteAllText(textPath, masked);
                     if (masked != text)
+                    {
+                        File.WriteAllText(textPath, masked);
                         showSuccess = true;
+                    }
                 }
             }
             catch (Exception ex)
